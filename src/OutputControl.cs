@@ -471,7 +471,7 @@ namespace Watermark_Studio
                 {
                     Bitmap mark = new Bitmap(stream1);
 
-                    mark = WatermarkControl.RotateImage(mark, new PointF(mark.Width / 2f, bmp.Height / 2f), settings.studioAppSettings.PicWatermarkAngle);
+                    mark = WatermarkControl.RotateImage(mark, new PointF(mark.Width / 2f, mark.Height / 2f), settings.studioAppSettings.PicWatermarkAngle);
                     mark = WatermarkControl.ScaleImage(mark, new PointF(ajustedValue, ajustedValue));
                     mark = WatermarkControl.SetImgOpacity(mark, settings.studioAppSettings.PicWatermarkOpacity);
                     // Giving the mark the target's DPI makes DrawImage place it at its pixel size.
@@ -567,7 +567,7 @@ namespace Watermark_Studio
                 if (!dib.IsNull)
                     FreeImage.UnloadEx(ref dib);
 
-                mark = WatermarkControl.RotateImage(mark, new PointF(mark.Width / 2f, bmp.Height / 2f), settings.studioAppSettings.PicWatermarkAngle);
+                mark = WatermarkControl.RotateImage(mark, new PointF(mark.Width / 2f, mark.Height / 2f), settings.studioAppSettings.PicWatermarkAngle);
                 mark = WatermarkControl.ScaleImage(mark, new PointF(ajustedValue, ajustedValue));
                 mark = WatermarkControl.SetImgOpacity(mark, settings.studioAppSettings.PicWatermarkOpacity);
                 mark.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
