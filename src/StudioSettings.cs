@@ -16,7 +16,7 @@ namespace Watermark_Studio
 
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(StudioAppSettings));
 
-        public static string FilePath
+        private static string FilePath
         {
             get
             {

@@ -71,7 +71,7 @@ namespace FreeImageAPI
 
         /// <summary>
         /// A 32-bit GDI+ copy of the picture, top row first, at the picture's resolution. The
-        /// picture is first converted to 32 bits, which also takes 16-bit-a-channel pictures and
+        /// picture is first converted to 32 bits, which also takes pictures of 16 bits a channel and
         /// gives opaque ones full alpha.
         /// </summary>
         public static Bitmap GetBitmap(FIBITMAP dib)

@@ -59,7 +59,7 @@ namespace FreeImageAPI.Metadata
         private readonly FIBITMAP dib;
         private readonly List<MetadataTag> assigned;
 
-        public MetadataModel(FIBITMAP dib, FREE_IMAGE_MDMODEL model)
+        internal MetadataModel(FIBITMAP dib, FREE_IMAGE_MDMODEL model)
             : this(dib, model, null)
         {
         }
@@ -101,19 +101,9 @@ namespace FreeImageAPI.Metadata
 
         private List<MetadataTag> ImageTags()
         {
-            List<MetadataTag> tags = new List<MetadataTag>();
-            IntPtr tag;
-            IntPtr search = MetadataTag.FindFirstMetadata(this.Model, this.dib, out tag);
-            if (search != IntPtr.Zero)
-            {
-                do
-                {
-                    tags.Add(new MetadataTag(this.Model, Marshal.PtrToStringAnsi(MetadataTag.GetTagKey(tag)), 0, 0, null));
-                }
-                while (MetadataTag.FindNextMetadata(search, out tag));
-                MetadataTag.FindCloseMetadata(search);
-            }
-            return tags;
+            return MetadataTag.Find(this.Model, this.dib)
+                .Select(tag => new MetadataTag(this.Model, Marshal.PtrToStringAnsi(MetadataTag.GetTagKey(tag)), 0, 0, null))
+                .ToList();
         }
     }
 
@@ -221,6 +211,24 @@ namespace FreeImageAPI.Metadata
             }
         }
 
+        /// <summary>The native tags of a model on the image, which the image keeps.</summary>
+        internal static List<IntPtr> Find(FREE_IMAGE_MDMODEL model, FIBITMAP dib)
+        {
+            List<IntPtr> tags = new List<IntPtr>();
+            IntPtr tag;
+            IntPtr search = FindFirstMetadata(model, dib, out tag);
+            if (search != IntPtr.Zero)
+            {
+                do
+                {
+                    tags.Add(tag);
+                }
+                while (FindNextMetadata(search, out tag));
+                FindCloseMetadata(search);
+            }
+            return tags;
+        }
+
         [DllImport(FreeImage.Lib, EntryPoint = "FreeImage_GetMetadataCount")]
         internal static extern uint GetMetadataCount(FREE_IMAGE_MDMODEL model, FIBITMAP dib);
 
@@ -228,13 +236,13 @@ namespace FreeImageAPI.Metadata
         internal static extern bool SetMetadata(FREE_IMAGE_MDMODEL model, FIBITMAP dib, string key, IntPtr tag);
 
         [DllImport(FreeImage.Lib, EntryPoint = "FreeImage_FindFirstMetadata")]
-        internal static extern IntPtr FindFirstMetadata(FREE_IMAGE_MDMODEL model, FIBITMAP dib, out IntPtr tag);
+        private static extern IntPtr FindFirstMetadata(FREE_IMAGE_MDMODEL model, FIBITMAP dib, out IntPtr tag);
 
         [DllImport(FreeImage.Lib, EntryPoint = "FreeImage_FindNextMetadata")]
-        internal static extern bool FindNextMetadata(IntPtr search, out IntPtr tag);
+        private static extern bool FindNextMetadata(IntPtr search, out IntPtr tag);
 
         [DllImport(FreeImage.Lib, EntryPoint = "FreeImage_FindCloseMetadata")]
-        internal static extern void FindCloseMetadata(IntPtr search);
+        private static extern void FindCloseMetadata(IntPtr search);
 
         [DllImport(FreeImage.Lib, EntryPoint = "FreeImage_GetTagKey")]
         internal static extern IntPtr GetTagKey(IntPtr tag);

@@ -6,6 +6,7 @@ namespace FreeImageAPI
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
     using System.Runtime.InteropServices;
     using FreeImageAPI.Metadata;
 
@@ -16,22 +17,11 @@ namespace FreeImageAPI
         /// <summary>The TIFF file with the picture's EXIF main text tags in its first directory.</summary>
         public static byte[] AddExifText(byte[] file, FIBITMAP dib)
         {
-            Dictionary<uint, string> texts = new Dictionary<uint, string>();
-            IntPtr tag;
-            IntPtr search = MetadataTag.FindFirstMetadata(FREE_IMAGE_MDMODEL.FIMD_EXIF_MAIN, dib, out tag);
-            if (search == IntPtr.Zero)
+            List<IntPtr> texts = MetadataTag.Find(FREE_IMAGE_MDMODEL.FIMD_EXIF_MAIN, dib).Where(tag => GetTagType(tag) == MetadataTag.Ascii).ToList();
+            if (texts.Count == 0)
             {
                 return file;
             }
-            do
-            {
-                if (GetTagType(tag) == MetadataTag.Ascii)
-                {
-                    texts[GetTagID(tag)] = Marshal.PtrToStringAnsi(GetTagValue(tag));
-                }
-            }
-            while (MetadataTag.FindNextMetadata(search, out tag));
-            MetadataTag.FindCloseMetadata(search);
 
             // libtiff edits a file in place, so the bytes pass through a temporary file.
             string temp = Path.GetTempFileName();
@@ -39,9 +29,9 @@ namespace FreeImageAPI
             {
                 File.WriteAllBytes(temp, file);
                 IntPtr tiff = TIFFOpen(temp, "r+");
-                foreach (KeyValuePair<uint, string> text in texts)
+                foreach (IntPtr text in texts)
                 {
-                    TIFFSetField(tiff, text.Key, text.Value);
+                    TIFFSetField(tiff, GetTagID(text), Marshal.PtrToStringAnsi(GetTagValue(text)));
                 }
                 TIFFRewriteDirectory(tiff);
                 TIFFClose(tiff);

@@ -22,38 +22,44 @@ namespace Watermark_Studio.Tests
     /// </summary>
     internal static class Ui
     {
-        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "wmtests-" + Guid.NewGuid().ToString("N"));
+        // test.runsettings points XDG_CONFIG_HOME, where Mono keeps the settings file, into this
+        // folder. Setting it from a test instead makes Mono sometimes fail to open the display.
+        public static readonly string Folder = Path.GetDirectoryName(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"));
 
         // Mono's WindowsFormsSynchronizationContext posts through a control of the first thread
-        // that uses it, so every test runs on this one UI thread.
+        // that uses it, so every test runs on this one UI thread, started by the first test.
         private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
-
-        static Ui()
-        {
-            Thread thread = new Thread(() =>
-            {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                foreach (Action next in work.GetConsumingEnumerable()) next();
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-        }
+        private static Thread thread;
 
         public static void Run(Action test)
         {
-            // Mono takes the application-data folder from XDG_CONFIG_HOME.
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
-            File.Delete(StudioSettings.FilePath);
-            if (Directory.Exists(Path.Combine(Folder, "out"))) Directory.Delete(Path.Combine(Folder, "out"), true);
+            // Each test starts with no settings file and no output.
+            if (Directory.Exists(Folder)) Directory.Delete(Folder, true);
+            if (thread == null)
+            {
+                thread = new Thread(() =>
+                {
+                    foreach (Action next in work.GetConsumingEnumerable()) next();
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+            }
             Exception error = null;
             using (ManualResetEventSlim done = new ManualResetEventSlim())
             {
                 work.Add(() =>
                 {
-                    try { test(); }
+                    try
+                    {
+                        if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+                        {
+                            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                        }
+                        try { test(); }
+                        finally { foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close(); }
+                    }
                     catch (Exception e) { error = e; }
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
                     done.Set();
                 });
                 done.Wait();
