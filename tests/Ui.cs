@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -23,7 +24,7 @@ namespace Watermark_Studio.Tests
     internal static class Ui
     {
         // test.runsettings points XDG_CONFIG_HOME, where Mono keeps the settings file, into this
-        // folder. Setting it from a test instead makes Mono sometimes fail to open the display.
+        // folder before the test host starts.
         public static readonly string Folder = Path.GetDirectoryName(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"));
 
         // Mono's WindowsFormsSynchronizationContext posts through a control of the first thread
@@ -37,6 +38,7 @@ namespace Watermark_Studio.Tests
             if (Directory.Exists(Folder)) Directory.Delete(Folder, true);
             if (thread == null)
             {
+                KeepDisplayOpen();
                 thread = new Thread(() =>
                 {
                     foreach (Action next in work.GetConsumingEnumerable()) next();
@@ -65,6 +67,22 @@ namespace Watermark_Studio.Tests
                 done.Wait();
             }
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+
+        /// <summary>
+        /// Opens a connection to the display that stays open while the tests run. An X server
+        /// resets when its last client leaves and then refuses connections for a moment, and
+        /// Windows Forms under Mono tries to connect only once.
+        /// </summary>
+        private static void KeepDisplayOpen()
+        {
+            for (int i = 0; i < 100 && XOpenDisplay(IntPtr.Zero) == IntPtr.Zero; i++)
+            {
+                Thread.Sleep(100);
+            }
         }
 
         public static T Show<T>(T panel) where T : Control
