@@ -133,7 +133,10 @@ namespace Watermark_Studio
         private void progressWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             progressBar1.Value = 0;
-            MessageBox.Show("Finished");
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "Watermark Studio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                MessageBox.Show("Finished");
             EnableControls(true); 
         }
 
@@ -160,15 +163,11 @@ namespace Watermark_Studio
         {
             StudioSettings settings = new StudioSettings();
             settings.Load();
-            // If the folder cannot be created, no file is processed. The completed handler still
-            // runs and reports "Finished".
+            // If the folder cannot be created, no file is processed and the completed handler
+            // reports the error.
             if (!System.IO.Directory.Exists(_selectedFolder))
             {
-                try
-                {
-                    System.IO.Directory.CreateDirectory(_selectedFolder);
-                }
-                catch { return; }
+                System.IO.Directory.CreateDirectory(_selectedFolder);
             }
 
             // The counter starts at 1 and only advances for files that exist, so {n} numbers the
@@ -188,14 +187,17 @@ namespace Watermark_Studio
                         uint width1 = FreeImage.GetWidth(dib);
                         uint height1 = FreeImage.GetHeight(dib);
 
-                        // The target height follows from the width alone, keeping the aspect
-                        // ratio. For example, 4000x3000 with MaxWidth 1600 gives asp 2.5 and
-                        // height2 1200. Every image ends up exactly MaxWidth wide, whether it
-                        // started wider or narrower.
-                        float asp = (float)width1 / settings.studioAppSettings.MaxWidth;
+                        // The image is fitted into MaxWidth by MaxHeight, keeping the aspect
+                        // ratio. For example, 4000x3000 in 1600x1200 gives asp 2.5 and 1600x1200,
+                        // and 3000x4000 gives 900x1200. Every image ends up touching the box,
+                        // whether it started larger or smaller.
+                        float asp = Math.Max((float)width1 / settings.studioAppSettings.MaxWidth, (float)height1 / settings.studioAppSettings.MaxHeight);
+                        int width2 = (int)((float)width1 / asp);
                         int height2 = (int)((float)height1 / asp);
 
-                        dib = FreeImage.Rescale(dib, settings.studioAppSettings.MaxWidth, height2, FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+                        FIBITMAP scaled = FreeImage.Rescale(dib, width2, height2, FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+                        FreeImage.UnloadEx(ref dib);
+                        dib = scaled;
                     }
                     // The evaluation mark is drawn before the user's text and picture watermarks,
                     // so those land on top of it.
@@ -271,7 +273,7 @@ namespace Watermark_Studio
                         about.Artist = settings.studioAppSettings.EXIFAuther;
                         about.ImageDescription = settings.studioAppSettings.EXIFComments;
                         MDM_EXIF_EXIF exif = new MDM_EXIF_EXIF(dib);
-                        exif.ExifVersion = new byte[] { 0xdd };
+                        exif.ExifVersion = new byte[] { 0x30, 0x32, 0x33, 0x30 };
 
                         // update the image
                         foreach (MetadataTag tag in exif)
@@ -379,6 +381,7 @@ namespace Watermark_Studio
                 // Centring subtracts half the measured text size. For example, a 1600 px image
                 // with 400 px text gives x = 800 - 200 = 600.
                 g.DrawString(mark, f, new SolidBrush(Color.White), bmp.Width / 2f - size.Width / 2f, bmp.Height / 2f - size.Height / 2f);
+                f.Dispose();
             }
             else
             {
@@ -443,7 +446,9 @@ namespace Watermark_Studio
                             break;
                         }
                 }
+                f.Dispose();
             }
+            g.Dispose();
             return bmp;
         }
 
@@ -553,7 +558,8 @@ namespace Watermark_Studio
                                 break;
                             }
                     }
-
+                    mark.Dispose();
+                    stream1.Dispose();
                 }
 
             }
@@ -647,9 +653,10 @@ namespace Watermark_Studio
                             break;
                         }
                 }
+                mark.Dispose();
             }
 
-
+            g.Dispose();
             return bmp;
         }
 

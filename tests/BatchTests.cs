@@ -28,8 +28,11 @@ namespace Watermark_Studio.Tests
             settings.Save();
         }
 
-        /// <summary>Runs the batch on the files into the output folder; format is a list index.</summary>
-        private static void Start(string[] files, int format = -1, int maxWidth = 0, string template = null)
+        /// <summary>
+        /// Runs the batch on the files into the output folder and returns the message that ends
+        /// it; format is a list index.
+        /// </summary>
+        private static string Start(string[] files, int format = -1, int maxWidth = 0, int maxHeight = 0, string template = null)
         {
             OutputControl panel = Ui.Show(new OutputControl { FilesList = files.ToList() });
             Ui.Find<TextBox>(panel, "outputTextBox").Text = Output;
@@ -37,9 +40,10 @@ namespace Watermark_Studio.Tests
             Ui.Find<ComboBox>(panel, "formatComboBox").SelectedIndex = Math.Max(format, 0);
             Ui.Find<CheckBox>(panel, "resizeCheckBox").Checked = maxWidth > 0;
             Ui.Find<NumericUpDown>(panel, "widthNumeric").Value = maxWidth;
+            Ui.Find<NumericUpDown>(panel, "heightNumeric").Value = maxHeight;
             Ui.Find<CheckBox>(panel, "renameCheckBox").Checked = template != null;
             Ui.Find<TextBox>(panel, "renameTextBox").Text = template ?? string.Empty;
-            Assert.Equal("Finished", Ui.PressStart(panel));
+            return Ui.PressStart(panel);
         }
 
         private static Bitmap Read(string name)
@@ -57,7 +61,7 @@ namespace Watermark_Studio.Tests
             {
                 string a = Ui.Picture("a.png", 400, 200, Background);
                 string b = Ui.Picture("b.jpg", 300, 600, Background);
-                Start(new[] { a, Path.Combine(Ui.Folder, "missing.png"), b }, format: 0, maxWidth: 300, template: "{o}_{n}{e}");
+                Assert.Equal("Finished", Start(new[] { a, Path.Combine(Ui.Folder, "missing.png"), b }, format: 0, maxWidth: 300, maxHeight: 300, template: "{o}_{n}{e}"));
 
                 Assert.Equal(new[] { "a_1.JPG", "b_2.JPG" }, Directory.GetFiles(Output).Select(Path.GetFileName).OrderBy(n => n));
                 using (Bitmap first = new Bitmap(Path.Combine(Output, "a_1.JPG")))
@@ -67,7 +71,26 @@ namespace Watermark_Studio.Tests
                     // The white evaluation mark crosses the middle band.
                     Assert.True(Ui.Count(first, new Rectangle(0, 50, 300, 50), Color.White) > 100);
                 }
-                Assert.Equal(new Size(300, 600), Read("b_2.JPG").Size);
+                Assert.Equal(new Size(150, 300), Read("b_2.JPG").Size);
+            });
+        }
+
+        [Fact]
+        public void AFailedBatchReportsItsErrorInsteadOfFinished()
+        {
+            Ui.Run(() =>
+            {
+                string good = Ui.Picture("good.png", 40, 30, Background);
+                string bad = Path.Combine(Ui.Folder, "bad.png");
+                File.WriteAllText(bad, "not a picture");
+                string message = Start(new[] { bad, good });
+                Assert.True(message != null && message != "Finished", message);
+
+                // A file stands where the output folder should be made.
+                Directory.Delete(Output, true);
+                File.WriteAllText(Output, string.Empty);
+                message = Start(new[] { good });
+                Assert.True(message != null && message != "Finished", message);
             });
         }
 
@@ -76,7 +99,7 @@ namespace Watermark_Studio.Tests
         {
             Ui.Run(() =>
             {
-                Start(new[] { Ui.Picture("a.png", 40, 30, Background) }, format: 3);
+                Assert.Equal("Finished", Start(new[] { Ui.Picture("a.png", 40, 30, Background) }, format: 3));
 
                 byte[] file = File.ReadAllBytes(Path.Combine(Output, "a.TIF"));
                 Assert.Equal("II*", Encoding.ASCII.GetString(file, 0, 3));
@@ -97,7 +120,7 @@ namespace Watermark_Studio.Tests
                     s.CustomTextFont = new Font(FontFamily.GenericSansSerif, 14);
                     s.CustomTextLocation = 6;
                 });
-                Start(new[] { Ui.Picture("a.png", 400, 300, Background) });
+                Assert.Equal("Finished", Start(new[] { Ui.Picture("a.png", 400, 300, Background) }));
 
                 Bitmap marked = Read("a.png");
                 Assert.True(Ui.Count(marked, new Rectangle(300, 260, 100, 40), Color.Blue) > 20);
@@ -118,7 +141,7 @@ namespace Watermark_Studio.Tests
                     s.PicWatermarkAngle = 45;
                     s.PicWatermarkOpacity = 0.5f;
                 });
-                Start(new[] { Ui.Picture("a.png", 300, 300, Background) });
+                Assert.Equal("Finished", Start(new[] { Ui.Picture("a.png", 300, 300, Background) }));
                 Bitmap marked = Read("a.png");
                 Assert.Equal(Color.FromArgb(64, 109, 64), marked.GetPixel(32, 32));
                 Assert.Equal(Background, marked.GetPixel(2, 2));
@@ -127,11 +150,11 @@ namespace Watermark_Studio.Tests
                 {
                     s.CustomPicWatermarkLocation = Ui.Picture("mark.png", 40, 40, Color.Red);
                     s.PicWatermarkPosition = 6;
-                    s.PicWatermarkAngle = 0;
+                    s.PicWatermarkAngle = 90;
                     s.PicWatermarkScale = 50;
                     s.PicWatermarkOpacity = 1;
                 });
-                Start(new[] { Ui.Picture("b.png", 300, 300, Background) });
+                Assert.Equal("Finished", Start(new[] { Ui.Picture("b.png", 300, 300, Background) }));
                 marked = Read("b.png");
                 Assert.Equal(Color.FromArgb(255, 0, 0), marked.GetPixel(290, 290));
                 Assert.Equal(Background, marked.GetPixel(275, 275));
@@ -150,7 +173,7 @@ namespace Watermark_Studio.Tests
                     s.EXIFKeywords = "lake";
                     s.EXIFAuther = "Ann";
                 });
-                Start(new[] { Ui.Picture("a.png", 60, 40, Background) }, format: 0);
+                Assert.Equal("Finished", Start(new[] { Ui.Picture("a.png", 60, 40, Background) }, format: 0));
 
                 byte[] file = File.ReadAllBytes(Path.Combine(Output, "a.JPG"));
                 Assert.True(HasIptc(file, 116, "(c) Tester"));
