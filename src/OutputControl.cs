@@ -179,9 +179,7 @@ namespace Watermark_Studio
                 if (System.IO.File.Exists(filepath))
                 {
 
-                    FIBITMAP dib = new FIBITMAP();
-
-                    dib = FreeImage.LoadEx(filepath);
+                    FIBITMAP dib = FreeImage.LoadEx(filepath);
                     if (resizeCheckBox.Checked)
                     {
                         uint width1 = FreeImage.GetWidth(dib);
@@ -192,8 +190,8 @@ namespace Watermark_Studio
                         // and 3000x4000 gives 900x1200. Every image ends up touching the box,
                         // whether it started larger or smaller.
                         float asp = Math.Max((float)width1 / settings.studioAppSettings.MaxWidth, (float)height1 / settings.studioAppSettings.MaxHeight);
-                        int width2 = (int)((float)width1 / asp);
-                        int height2 = (int)((float)height1 / asp);
+                        int width2 = (int)(width1 / asp);
+                        int height2 = (int)(height1 / asp);
 
                         FIBITMAP scaled = FreeImage.Rescale(dib, width2, height2, FREE_IMAGE_FILTER.FILTER_LANCZOS3);
                         FreeImage.UnloadEx(ref dib);
@@ -565,9 +563,7 @@ namespace Watermark_Studio
             }
             else
             {
-                FIBITMAP dib = new FIBITMAP();
-
-                dib = FreeImage.LoadEx(settings.studioAppSettings.CustomPicWatermarkLocation);
+                FIBITMAP dib = FreeImage.LoadEx(settings.studioAppSettings.CustomPicWatermarkLocation);
                 Bitmap mark = FreeImage.GetBitmap(dib);
                 // The native image is released once it has been converted to a Bitmap.
                 if (!dib.IsNull)
@@ -670,7 +666,7 @@ namespace Watermark_Studio
                 // ending the UI thread with an exception.
                 progressBar1.Value += 1;
             }
-            catch { };
+            catch { }
         }
 
         /// <summary>
