@@ -182,18 +182,18 @@ namespace Watermark_Studio
                     FIBITMAP dib = FreeImage.LoadEx(filepath);
                     if (resizeCheckBox.Checked)
                     {
-                        uint width1 = FreeImage.GetWidth(dib);
-                        uint height1 = FreeImage.GetHeight(dib);
+                        uint width = FreeImage.GetWidth(dib);
+                        uint height = FreeImage.GetHeight(dib);
 
                         // The image is fitted into MaxWidth by MaxHeight, keeping the aspect
                         // ratio. For example, 4000x3000 in 1600x1200 gives asp 2.5 and 1600x1200,
                         // and 3000x4000 gives 900x1200. Every image ends up touching the box,
                         // whether it started larger or smaller.
-                        float asp = Math.Max((float)width1 / settings.studioAppSettings.MaxWidth, (float)height1 / settings.studioAppSettings.MaxHeight);
-                        int width2 = (int)(width1 / asp);
-                        int height2 = (int)(height1 / asp);
+                        float asp = Math.Max((float)width / settings.studioAppSettings.MaxWidth, (float)height / settings.studioAppSettings.MaxHeight);
+                        int newWidth = (int)(width / asp);
+                        int newHeight = (int)(height / asp);
 
-                        FIBITMAP scaled = FreeImage.Rescale(dib, width2, height2, FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+                        FIBITMAP scaled = FreeImage.Rescale(dib, newWidth, newHeight, FREE_IMAGE_FILTER.FILTER_LANCZOS3);
                         FreeImage.UnloadEx(ref dib);
                         dib = scaled;
                     }
@@ -202,7 +202,7 @@ namespace Watermark_Studio
                     if (Watermark_Studio.License.LicenseObj.Instance._LicenseType == Watermark_Studio.License.LicenseObj.LicenseType.Trial)
                     {
                         Bitmap image = FreeImage.GetBitmap(dib);
-                        image = EmbbedStringWatermark(image, true);
+                        image = EmbedStringWatermark(image, true);
                         
                         // The old native image is unloaded before dib is replaced, and the GDI+
                         // bitmap is disposed only after CreateFromBitmap has read its pixels.
@@ -215,23 +215,23 @@ namespace Watermark_Studio
 
 
 
-                        Bitmap b = FreeImage.GetBitmap(dib);
-                        b = EmbbedStringWatermark(b, false);
+                        Bitmap textImage = FreeImage.GetBitmap(dib);
+                        textImage = EmbedStringWatermark(textImage, false);
 
                         FreeImage.UnloadEx(ref dib);
-                        dib = FreeImage.CreateFromBitmap(b);
-                        b.Dispose();
+                        dib = FreeImage.CreateFromBitmap(textImage);
+                        textImage.Dispose();
                     }
 
 
                     if (settings.studioAppSettings.EnablePicWatermark)
                     {
-                        Bitmap b2 = FreeImage.GetBitmap(dib);
-                        b2 = EmbbedPicWatermark(b2);
+                        Bitmap picImage = FreeImage.GetBitmap(dib);
+                        picImage = EmbedPicWatermark(picImage);
 
                         FreeImage.UnloadEx(ref dib);
-                        dib = FreeImage.CreateFromBitmap(b2);
-                        b2.Dispose();
+                        dib = FreeImage.CreateFromBitmap(picImage);
+                        picImage.Dispose();
                     }
 
 
@@ -285,7 +285,7 @@ namespace Watermark_Studio
                     }
 
                     FREE_IMAGE_FORMAT format = FREE_IMAGE_FORMAT.FIF_BMP;
-                    string extention = string.Empty;
+                    string extension = string.Empty;
                     if (convertCheckBox.Checked)
                     {
                         // These case numbers follow the order of formatComboBox's items: JPEG,
@@ -294,11 +294,11 @@ namespace Watermark_Studio
                         switch (_selectedformat)
                         {
 
-                            case 0: format = FREE_IMAGE_FORMAT.FIF_JPEG; extention = ".JPG"; break;
-                            case 1: format = FREE_IMAGE_FORMAT.FIF_JP2; extention = ".JP2"; break;
-                            case 2: format = FREE_IMAGE_FORMAT.FIF_PNG; extention = ".PNG"; break;
-                            case 3: format = FREE_IMAGE_FORMAT.FIF_TIFF; extention = ".TIF"; break;
-                            case 4: format = FREE_IMAGE_FORMAT.FIF_BMP; extention = ".BMP"; break;
+                            case 0: format = FREE_IMAGE_FORMAT.FIF_JPEG; extension = ".JPG"; break;
+                            case 1: format = FREE_IMAGE_FORMAT.FIF_JP2; extension = ".JP2"; break;
+                            case 2: format = FREE_IMAGE_FORMAT.FIF_PNG; extension = ".PNG"; break;
+                            case 3: format = FREE_IMAGE_FORMAT.FIF_TIFF; extension = ".TIF"; break;
+                            case 4: format = FREE_IMAGE_FORMAT.FIF_BMP; extension = ".BMP"; break;
                         }
                     }
                     System.IO.FileInfo fi = new System.IO.FileInfo(filepath);
@@ -318,7 +318,7 @@ namespace Watermark_Studio
                         {
                             // When converting, {e} is the upper-case target extension, for example
                             // ".PNG".
-                            tem = tem.Replace("{e}", extention);
+                            tem = tem.Replace("{e}", extension);
                         }
                         else
                         {
@@ -332,7 +332,7 @@ namespace Watermark_Studio
 
                         // Without a template only the extension changes, for example "photo.jpg"
                         // becomes "photo.JPG" for JPEG.
-                        newfilepath = System.IO.Path.ChangeExtension(newfilepath, extention);
+                        newfilepath = System.IO.Path.ChangeExtension(newfilepath, extension);
 
                     }
                     counter++;
@@ -366,7 +366,7 @@ namespace Watermark_Studio
         /// top-centre, top-right, bottom-left, bottom-centre and bottom-right, 7 is all four
         /// corners and 8 is the corners plus the centre. Any other value draws nothing.
         /// </summary>
-        private Bitmap EmbbedStringWatermark(System.Drawing.Bitmap bmp, bool eval)
+        private Bitmap EmbedStringWatermark(System.Drawing.Bitmap bmp, bool eval)
         {
             Graphics g = Graphics.FromImage(bmp);
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
@@ -453,9 +453,9 @@ namespace Watermark_Studio
         /// <summary>
         /// Draws onto bmp and returns it. An empty CustomPicWatermarkLocation selects an embedded
         /// PNG by index, and any other value is loaded as a file path. Position codes match those
-        /// of EmbbedStringWatermark.
+        /// of EmbedStringWatermark.
         /// </summary>
-        private Bitmap EmbbedPicWatermark(System.Drawing.Bitmap bmp)
+        private Bitmap EmbedPicWatermark(System.Drawing.Bitmap bmp)
         {
             Graphics g = Graphics.FromImage(bmp);
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
@@ -463,19 +463,19 @@ namespace Watermark_Studio
             StudioSettings settings = new StudioSettings();
             settings.Load();
             // The scale is stored as a percentage, so 50 becomes 0.5.
-            float ajustedValue = settings.studioAppSettings.PicWatermarkScale / 100f;
+            float adjustedScale = settings.studioAppSettings.PicWatermarkScale / 100f;
             if (settings.studioAppSettings.CustomPicWatermarkLocation == String.Empty)
             {
 
                 Assembly executingAssembly = Assembly.GetExecutingAssembly();
-                System.IO.Stream stream1 = executingAssembly.GetManifestResourceStream(pngList[settings.studioAppSettings.PicWatermarkLocation][0]);
+                System.IO.Stream stream = executingAssembly.GetManifestResourceStream(pngList[settings.studioAppSettings.PicWatermarkLocation][0]);
                 // If the resource stream isn't found, no mark is drawn.
-                if (stream1 != null)
+                if (stream != null)
                 {
-                    Bitmap mark = new Bitmap(stream1);
+                    Bitmap mark = new Bitmap(stream);
 
                     mark = WatermarkControl.RotateImage(mark, new PointF(mark.Width / 2f, mark.Height / 2f), settings.studioAppSettings.PicWatermarkAngle);
-                    mark = WatermarkControl.ScaleImage(mark, new PointF(ajustedValue, ajustedValue));
+                    mark = WatermarkControl.ScaleImage(mark, new PointF(adjustedScale, adjustedScale));
                     mark = WatermarkControl.SetImgOpacity(mark, settings.studioAppSettings.PicWatermarkOpacity);
                     // Giving the mark the target's DPI makes DrawImage place it at its pixel size.
                     // With a different DPI, GDI+ would scale it.
@@ -557,7 +557,7 @@ namespace Watermark_Studio
                             }
                     }
                     mark.Dispose();
-                    stream1.Dispose();
+                    stream.Dispose();
                 }
 
             }
@@ -570,7 +570,7 @@ namespace Watermark_Studio
                     FreeImage.UnloadEx(ref dib);
 
                 mark = WatermarkControl.RotateImage(mark, new PointF(mark.Width / 2f, mark.Height / 2f), settings.studioAppSettings.PicWatermarkAngle);
-                mark = WatermarkControl.ScaleImage(mark, new PointF(ajustedValue, ajustedValue));
+                mark = WatermarkControl.ScaleImage(mark, new PointF(adjustedScale, adjustedScale));
                 mark = WatermarkControl.SetImgOpacity(mark, settings.studioAppSettings.PicWatermarkOpacity);
                 mark.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
 
